@@ -11,7 +11,9 @@ namespace Easy_Desktop_Note
 		private static void Main()
 		{
 			// Setting High DPI Support
+#if NET5_0_OR_GREATER
 			Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
 
 			// Enable visual styles
 			Application.EnableVisualStyles();
@@ -21,7 +23,7 @@ namespace Easy_Desktop_Note
 			System.Threading.Mutex mutStart = new Mutex(true, "Easy Desktop Note", out bool isNew);
 
 			// Deklaration des Konfigurationsverzeichnisses
-			string szUserConfigLocation = (System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\" + Application.CompanyName + @"\" + Application.ProductName + @"\");
+			string szUserConfigLocation = (System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + Path.DirectorySeparatorChar + Application.CompanyName + Path.DirectorySeparatorChar + Application.ProductName + Path.DirectorySeparatorChar);
 
 			// If its the only instance...
 			if (isNew)
@@ -29,11 +31,10 @@ namespace Easy_Desktop_Note
 				// Check if the configuration file is already exists on application root folder
 				try
 				{
-					if (System.IO.File.Exists(Application.StartupPath + "notes.xml") == true)
+					if (System.IO.File.Exists(Path.Combine(Application.StartupPath, "notes.xml")) == true)
 					{
 
 						// Launch the main application with the configuration file from application root folder
-						Application.Run(new MainForm());
 
 					}
 					else

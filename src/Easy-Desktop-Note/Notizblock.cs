@@ -498,19 +498,19 @@ public class Notepad : Form
     private static void NotesBackup()
     {
         var appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
-                      + "\\"
+                      + Path.DirectorySeparatorChar
                       + Application.CompanyName
-                      + "\\"
+                      + Path.DirectorySeparatorChar
                       + Application.ProductName
-                      + "\\";
+                      + Path.DirectorySeparatorChar;
 
-        if (File.Exists(Application.StartupPath + "notes.xml"))
+        if (File.Exists(Path.Combine(Application.StartupPath, "notes.xml")))
         {
-            if (File.Exists(Application.StartupPath + "notes_backup.xml"))
-                File.Delete(Application.StartupPath + "notes_backup.xml");
+            if (File.Exists(Path.Combine(Application.StartupPath, "notes_backup.xml")))
+                File.Delete(Path.Combine(Application.StartupPath, "notes_backup.xml"));
 
-            File.Copy(Application.StartupPath + "notes.xml",
-                Application.StartupPath + "notes_backup.xml");
+            File.Copy(Path.Combine(Application.StartupPath, "notes.xml"),
+                Path.Combine(Application.StartupPath, "notes_backup.xml"));
         }
 
         else

@@ -152,19 +152,19 @@ namespace Easy_Desktop_Note
         private static void NotesBackup()
         {
             string UserPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
-                              + "\\"
+                              + Path.DirectorySeparatorChar
                               + Application.CompanyName
-                              + "\\"
+                              + Path.DirectorySeparatorChar
                               + Application.ProductName
-                              + "\\";
+                              + Path.DirectorySeparatorChar;
 
-            if (File.Exists(Application.StartupPath + "notes.xml"))
+            if (File.Exists(Path.Combine(Application.StartupPath, "notes.xml")))
             {
-                if (File.Exists(Application.StartupPath + "notes_backup.xml"))
+                if (File.Exists(Path.Combine(Application.StartupPath, "notes_backup.xml")))
                 {
-                    File.Delete(Application.StartupPath + "notes_backup.xml");
+                    File.Delete(Path.Combine(Application.StartupPath, "notes_backup.xml"));
                 }
-                File.Copy(Application.StartupPath + "notes.xml", Application.StartupPath + "notes_backup.xml");
+                File.Copy(Path.Combine(Application.StartupPath, "notes.xml"), Path.Combine(Application.StartupPath, "notes_backup.xml"));
             }
             else
             {

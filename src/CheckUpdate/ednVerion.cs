@@ -1,0 +1,9 @@
+namespace CheckUpdate
+{
+	public enum ednVerion
+	{
+		cMajor,
+		cMinor,
+		cBuild
+	}
+}
