@@ -18,7 +18,7 @@ public class Notepad : Form
     #region[LOCAL DECLARATIONS]
 
     #region[PRIVATE]
-    private readonly List<Notes> _noteList = new();
+    private readonly List<Notes> _noteList = XMLParse.NoteList;
     private int CurrentlyShown;
 
     private int Start = -1;
@@ -148,6 +148,7 @@ public class Notepad : Form
             ToolStripMenuItem_Format1.Enabled
                 = ToolStripMenuItem_Format2.Enabled
                     = ToolStripMenuItem_Format3.Enabled
+                    = ToolStripMenuItem_Format4.Enabled
                     = ToolStripMenuItem_UndoRTB.Enabled
                     = ToolStripMenuItem_CutRTB.Enabled
                     = ToolStripMenuItem_PasteRTB.Enabled
@@ -1435,6 +1436,7 @@ public class Notepad : Form
         ToolStripTextBox_Search.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point);
         ToolStripTextBox_Search.Name = "ToolStripTextBox_Search";
         ToolStripTextBox_Search.Size = new Size(209, 55);
+        ToolStripTextBox_Search.TextBox.MinimumSize = new Size(209, 0);
         ToolStripTextBox_Search.KeyUp += DelegateKeyUp;
         // ToolStripButton_Search
         ToolStripButton_Search.DisplayStyle = ToolStripItemDisplayStyle.Image;

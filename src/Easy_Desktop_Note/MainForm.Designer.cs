@@ -91,6 +91,7 @@ namespace Easy_Desktop_Note
             this.ToolStripTextBox_Search.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(214)))), ((int)(((byte)(223)))), ((int)(((byte)(245)))));
             this.ToolStripTextBox_Search.Name = "ToolStripTextBox_Search";
             this.ToolStripTextBox_Search.Size = new System.Drawing.Size(373, 55);
+            this.ToolStripTextBox_Search.TextBox.MinimumSize = new System.Drawing.Size(373, 0);
             this.ToolStripTextBox_Search.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DelegateKeyUp);
             // 
             // ToolStripButton_Search
