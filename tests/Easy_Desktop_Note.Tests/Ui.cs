@@ -1,4 +1,3 @@
-using System.Collections.Concurrent;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Xml.Linq;
@@ -8,47 +7,44 @@ using Xunit;
 
 namespace Easy_Desktop_Note.Tests
 {
-    // Runs each test on one UI thread, with the notes file and the user profile in folders of the test's own.
+    // Runs each test on a UI thread of its own, with the notes file and the user profile in folders of the test's own.
     internal static class Ui
     {
-        private static readonly BlockingCollection<Action> Queue = new();
-
         public static readonly string Profile = Path.Combine(Path.GetTempPath(), "edn-tests-" + Guid.NewGuid().ToString("N"));
 
         // notes.xml beside the program (here: beside the test host) is the portable notes file
         public static readonly string PortableFile = Path.Combine(Application.StartupPath, "notes.xml");
 
+        public static readonly string BackupFile = Path.Combine(Application.StartupPath, "notes_backup.xml");
+
         static Ui()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Profile, "config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Profile, "data"));
-            Thread thread = new(() => { foreach (Action action in Queue.GetConsumingEnumerable()) action(); }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
         }
 
         public static void Run(Action test)
         {
             Exception error = null;
-            using ManualResetEventSlim done = new();
-            Queue.Add(() =>
+            Thread thread = new(() =>
             {
                 try { test(); }
                 catch (Exception e) { error = e; }
                 finally
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
-                    done.Set();
                 }
             });
-            Assert.True(done.Wait(TimeSpan.FromSeconds(60)), "UI test timed out");
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "UI test timed out");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
         // Writes the portable notes.xml with the given notes and loads it as MainForm does
         public static void WriteNotes(params Notes[] notes)
         {
-            File.Delete(Path.Combine(Application.StartupPath, "notes_backup.xml"));
+            File.Delete(BackupFile);
             new XDocument(new XElement("NoteData", notes.Select(n => new XElement("MyNote",
                 new XElement("MyNoteTitle", n.nTitle), new XElement("MyNoteData", n.nData),
                 new XElement("MyNoteCreatedOn", n.nDate), new XElement("MyNoteLastUpdate", n.lUpdate))))).Save(PortableFile);
