@@ -1821,6 +1821,7 @@ public class Notepad : Form
         ToolStripMenuItem_PasteRTBTitle.Click += ToolStripMenuItem_PasteRTBTitle_Click;
         // EDN_PrintDialog
         EDN_PrintDialog.UseEXDialog = true;
+        EDN_PrintDialog.AllowSelection = true;
         EDN_PrintDialog.Document = EDN_PrintDocument;
         // EDN_PrintDocument
         EDN_PrintDocument.BeginPrint += EDN_printDocument_BeginPrint;

@@ -29,6 +29,7 @@ namespace Easy_Desktop_Note.Tests
             {
                 MainForm form = Overview();
                 Label searchCount = Ui.Get<Label>(form, "label_SearchCount");
+                Assert.Equal(373, Ui.Get<ToolStripTextBox>(form, "ToolStripTextBox_Search").Bounds.Width);
 
                 Search(form, "");
                 Assert.DoesNotContain(List(form).Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()), Marked);

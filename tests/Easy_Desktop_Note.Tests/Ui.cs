@@ -51,8 +51,12 @@ namespace Easy_Desktop_Note.Tests
             XMLParse.GetAllNotes();
         }
 
-        public static T Get<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        public static T Get<T>(object form, string name)
+        {
+            Type type = form.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null) type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
 
         public static void Call(object form, string name, params object[] args) =>
             form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
