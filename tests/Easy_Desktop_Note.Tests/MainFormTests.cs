@@ -13,6 +13,9 @@ namespace Easy_Desktop_Note.Tests
 
         private static ListView List(MainForm form) => Ui.Get<ListView>(form, "ListView_NoteList");
 
+        private static IEnumerable<ListViewItem.ListViewSubItem> Cells(MainForm form) =>
+            List(form).Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>());
+
         private static bool Marked(ListViewItem.ListViewSubItem cell) => cell.BackColor == Color.Firebrick && cell.ForeColor == Color.White;
 
         private static void Search(MainForm form, string text)
@@ -32,11 +35,10 @@ namespace Easy_Desktop_Note.Tests
                 Assert.Equal(373, Ui.Get<ToolStripTextBox>(form, "ToolStripTextBox_Search").Bounds.Width);
 
                 Search(form, "");
-                Assert.DoesNotContain(List(form).Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()), Marked);
+                Assert.DoesNotContain(Cells(form), Marked);
 
                 Search(form, "MILCH");
-                Assert.Equal(new[] { "Milch, Brot" },
-                             List(form).Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()).Where(Marked).Select(c => c.Text));
+                Assert.Equal(new[] { "Milch, Brot" }, Cells(form).Where(Marked).Select(c => c.Text));
                 Assert.False(searchCount.Visible);
 
                 Ui.Key(form, Keys.Control | Keys.F);
@@ -58,7 +60,7 @@ namespace Easy_Desktop_Note.Tests
                 Ui.Get<ToolStripMenuItem>(form, "ToolStripMenuItem_SearchClear").PerformClick();
 
                 Assert.Equal("", Ui.Get<ToolStripTextBox>(form, "ToolStripTextBox_Search").Text);
-                Assert.DoesNotContain(List(form).Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()), Marked);
+                Assert.DoesNotContain(Cells(form), Marked);
                 Assert.False(Ui.Get<Label>(form, "label_SearchCount").Visible);
             });
         }
