@@ -95,6 +95,7 @@ namespace Easy_Desktop_Note
 					}
 				}
 				Application.Run(new MainForm());
+				GC.KeepAlive(mutStart);
 			}
 			else
 			{

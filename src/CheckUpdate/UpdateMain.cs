@@ -35,11 +35,12 @@ namespace CheckUpdate
 					if (int.TryParse(sText, out this.nMajor))
 					{
 						sText = oXml.SelectSingleNode("CheckUpdate/Version/Minor").InnerText;
-						int.TryParse(sText, out this.nMinor);
+						if (!int.TryParse(sText, out this.nMinor)) this.nMinor = -1;
 
 						sText = oXml.SelectSingleNode("CheckUpdate/Version/Build").InnerText;
-						int.TryParse(sText, out this.nBuild);
+						if (!int.TryParse(sText, out this.nBuild)) this.nBuild = -1;
 					}
+					else this.nMajor = -1;
 				}
 			}
 			catch (Exception)

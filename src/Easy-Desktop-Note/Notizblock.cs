@@ -196,6 +196,7 @@ public class Notepad : Form
         RichTextBox_Note.Text = note.nData;
         Label_LastUpdateRead.Text = note.lUpdate;
         Label_MyNoteCreatedOn_KeyTemp.Text = note.nDate;
+        Start = -1;
         ToolStripButton_Edit.Enabled = true;
         ToolStripButton_Save.Enabled = false;
         RichTextBox_Title.Enabled = false;
@@ -211,7 +212,7 @@ public class Notepad : Form
     private void Notepad_KeyDown(object sender,
         KeyEventArgs e)
     {
-        if (e.Control && e.KeyCode == Keys.V)
+        if (e.Control && e.KeyCode == Keys.V && RichTextBox_Note.Focused && !RichTextBox_Note.ReadOnly)
         {
             RichTextBox_Note.SelectedText = (string)Clipboard.GetData("Text");
             e.Handled = true;
@@ -271,8 +272,12 @@ public class Notepad : Form
                 e.Handled = true;
                 break;
             case Keys.Control | Keys.E:
-                ToolStripButton_Edit_Click(null, null);
-                e.Handled = true;
+                if (ToolStripButton_Edit.Enabled)
+                {
+                    ToolStripButton_Edit_Click(null, null);
+                    e.Handled = true;
+                }
+
                 break;
             case Keys.Control | Keys.S:
                 ToolStripButton_Save_Click(null, null);
@@ -372,6 +377,7 @@ public class Notepad : Form
         ToolStripButton_Previous.Enabled = false;
         ToolStripButton_Next.Enabled = false;
         ToolStripButton_Last.Enabled = false;
+        ToolStripButton_Edit.Enabled = false;
         RichTextBox_Title.Text = "";
         RichTextBox_Note.Text = "";
         RichTextBox_Note.BackColor = Color.White;
@@ -422,6 +428,10 @@ public class Notepad : Form
                 if (CurrentlyShown > 0 && _noteList.Count > 0)
                 {
                     CurrentlyShown--;
+                    ShowData(_noteList[CurrentlyShown]);
+                }
+                else if (_noteList.Count > 0)
+                {
                     ShowData(_noteList[CurrentlyShown]);
                 }
 
@@ -559,6 +569,7 @@ public class Notepad : Form
 
                 case "Yes":
                     SaveData();
+                    if (!ToolStripButton_Save.Enabled) Application.Exit();
                     break;
             }
         }
@@ -680,17 +691,18 @@ public class Notepad : Form
     {
         try
         {
+            using var titleFont = new Font("Arial",
+                12f,
+                FontStyle.Bold);
             e.Graphics.DrawString(RichTextBox_Title.Text,
-                new Font("Arial",
-                    12f,
-                    FontStyle.Bold),
+                titleFont,
                 Brushes.Black,
                 e.MarginBounds);
 
             var leftMargin = e.MarginBounds.Left;
             var topMargin = e.MarginBounds.Top + 35;
 
-            Brush printForeBrush = new SolidBrush(RichTextBox_Note.ForeColor);
+            using Brush printForeBrush = new SolidBrush(RichTextBox_Note.ForeColor);
 
             while (linesPrinted < lines.Length)
             {
@@ -1105,7 +1117,7 @@ public class Notepad : Form
         else
         {
             var Index = RichTextBox_Note.Text.IndexOf(ToolStripTextBox_Search.Text,
-                Start + 1,
+                Math.Min(Start + 1, RichTextBox_Note.TextLength),
                 StringComparison.OrdinalIgnoreCase);
 
             if (RichTextBox_Note.Text.ToUpper().Contains(ToolStripTextBox_Search.Text.ToUpper()))
@@ -1169,7 +1181,7 @@ public class Notepad : Form
 
                 case "Yes":
                     SaveData();
-                    Close();
+                    if (!ToolStripButton_Save.Enabled) Close();
                     break;
             }
         }
@@ -1197,6 +1209,7 @@ public class Notepad : Form
 
                 case "Yes":
                     SaveData();
+                    if (!ToolStripButton_Save.Enabled) Application.Exit();
                     break;
             }
         }

@@ -31,6 +31,8 @@ namespace Easy_Desktop_Note.Tests
             Ui.Run(() =>
             {
                 Notepad editor = Editor(0);
+                Click(editor, "ToolStripButton_New");
+                Assert.False(Ui.Get<ToolStripButton>(editor, "ToolStripButton_Edit").Enabled);
                 string before = File.ReadAllText(Ui.PortableFile);
                 string start = Now();
                 editor = Ui.Open(new Notepad());
@@ -43,6 +45,8 @@ namespace Easy_Desktop_Note.Tests
                 Ui.AnswerMessage(DialogResult.OK, messages);
                 Ui.Key(editor, Keys.Control | Keys.S);
                 Note(editor).Text = "Neuer Text";
+                // Ctrl+E while the new note is unsaved leaves it a new note
+                Ui.Key(editor, Keys.Control | Keys.E);
                 Click(editor, "ToolStripButton_Save");
                 string[] stamps = { start, Now() };
 
@@ -276,6 +280,23 @@ namespace Easy_Desktop_Note.Tests
                 Click(editor, "ToolStripMenuItem_SearchSearch");
                 Assert.Equal("Nichts gefunden ...", searchCount.Text);
                 Assert.True(searchCount.Visible);
+
+                // a hit far into one note, then the next, shorter note: F3 searches that from its start
+                box.Text = "apfel";
+                Ui.Key(editor, Keys.F3);
+                Ui.Key(editor, Keys.F3);
+                Ui.Key(editor, Keys.Control | Keys.Right);
+                box.Text = "zwei";
+                Ui.Key(editor, Keys.F3);
+                Assert.Equal(5, Note(editor).SelectionStart);
+                // and in a text shortened while editing
+                Ui.Key(editor, Keys.Control | Keys.E);
+                Note(editor).Text = "zwei";
+                Ui.AnswerMessage(DialogResult.OK, messages);
+                Ui.Key(editor, Keys.F3);
+                Ui.Key(editor, Keys.F3);
+                Assert.Equal(2, messages.Count);
+                Assert.Equal(4, Note(editor).SelectionLength);
             });
         }
 
@@ -312,8 +333,12 @@ namespace Easy_Desktop_Note.Tests
             Ui.Run(() =>
             {
                 Notepad editor = Editor(0);
-                Ui.Key(editor, Keys.Control | Keys.E);
                 RichTextBox note = Note(editor);
+                Clipboard.SetText("eingefuegt");
+                note.Focus();
+                Ui.Key(editor, Keys.Control | Keys.V);
+                Assert.Equal("Text eins", note.Text);
+                Ui.Key(editor, Keys.Control | Keys.E);
                 note.Text = "Hallo Welt";
 
                 note.Select(6, 4);
@@ -329,7 +354,11 @@ namespace Easy_Desktop_Note.Tests
                 Assert.Equal("Hallo ", note.Text);
 
                 Clipboard.SetText("eingefuegt");
+                note.Focus();
                 note.Text = "";
+                Ui.Key(editor, Keys.Control | Keys.V);
+                Assert.Equal("eingefuegt", note.Text);
+                Title(editor).Focus();
                 Ui.Key(editor, Keys.Control | Keys.V);
                 Assert.Equal("eingefuegt", note.Text);
 
@@ -390,10 +419,24 @@ namespace Easy_Desktop_Note.Tests
             Ui.Run(() =>
             {
                 Notepad editor = Editor(0);
+                List<string> messages = new();
+
+                // a new note that fails its check keeps the editor open
+                Notepad composing = Ui.Open(new Notepad());
+                Note(composing).Text = "Ohne Titel";
+                Ui.Answer(f => f.GetType().Name == "MessageBoxForm", f =>
+                {
+                    Ui.AnswerMessage(DialogResult.OK, messages);
+                    f.DialogResult = DialogResult.Yes;
+                });
+                Ui.Get<Button>(composing, "Button_Close").PerformClick();
+                Assert.Equal(new[] { "Es wurde kein Titel eingegeben." }, messages);
+                Assert.False(composing.IsDisposed);
+                messages.Clear();
+
                 editor.Bounds = new Rectangle(30, 20, 1000, 600);
                 Ui.Key(editor, Keys.Control | Keys.E);
                 Title(editor).Text = "Erste neu";
-                List<string> messages = new();
 
                 Ui.AnswerMessage(DialogResult.Yes, messages);
                 Ui.Get<Button>(editor, "Button_Close").PerformClick();
