@@ -142,8 +142,8 @@ namespace Easy_Desktop_Note
                 {                    
                     NotesBackup();
 
-                    var lUpdate = ListView_NoteList.SelectedItems[0].SubItems[3].Text;
-                    XMLParse.DeleteNote(lUpdate);
+                    var createdOn = ListView_NoteList.SelectedItems[0].SubItems[3].Text;
+                    XMLParse.DeleteNote(createdOn);
                     PopulateData(XMLParse.NoteList);
                 }
             }
