@@ -416,8 +416,7 @@ public class Notepad : Form
         DialogResult dialog = MessageBox.Show("Soll die Notiz wirklich gelöscht werden?",
             "Easy Desktop Note",
             MessageBoxButtons.YesNo);
-        var forms = Convert.ToString(dialog);
-        switch (forms)
+        switch (Convert.ToString(dialog))
         {
             case "No":
                 break;
@@ -559,9 +558,7 @@ public class Notepad : Form
             DialogResult dialog = MessageBox.Show("Soll die Notiz vor dem Schließen gespeichert werden?",
                 "Easy Desktop Note",
                 MessageBoxButtons.YesNo);
-            var forms = Convert.ToString(dialog);
-
-            switch (forms)
+            switch (Convert.ToString(dialog))
             {
                 case "No":
                     Application.Exit();
@@ -1172,8 +1169,7 @@ public class Notepad : Form
             DialogResult dialog = MessageBox.Show("Soll die Notiz vor dem Schließen gespeichert werden?",
                 "Easy Desktop Note",
                 MessageBoxButtons.YesNo);
-            var forms = Convert.ToString(dialog);
-            switch (forms)
+            switch (Convert.ToString(dialog))
             {
                 default:
                     Close();
@@ -1199,9 +1195,7 @@ public class Notepad : Form
             DialogResult dialog = MessageBox.Show("Soll die Notiz vor dem Schließen gespeichert werden?",
                 "Easy Desktop Note",
                 MessageBoxButtons.YesNo);
-            var forms = Convert.ToString(dialog);
-
-            switch (forms)
+            switch (Convert.ToString(dialog))
             {
                 case "No":
                     Application.Exit();
