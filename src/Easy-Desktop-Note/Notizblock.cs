@@ -663,16 +663,13 @@ public class Notepad : Form
     {
         try
         {
-            char[] param = { '\n' };
-
             if (EDN_PrintDialog.PrinterSettings.PrintRange == PrintRange.Selection)
-                lines = RichTextBox_Note.SelectedText.Split(param);
-            else lines = RichTextBox_Note.Text.Split(param);
+                lines = RichTextBox_Note.SelectedText.Split('\n');
+            else lines = RichTextBox_Note.Text.Split('\n');
 
             var i = 0;
 
-            char[] temp = { '\r' };
-            foreach (var nextLine in lines) lines[i++] = nextLine.TrimEnd(temp);
+            foreach (var nextLine in lines) lines[i++] = nextLine.TrimEnd('\r');
         }
         catch
         {
