@@ -1053,9 +1053,9 @@ public class Notepad : Form
 
             try
             {
-                var searchTerm = ToolStripTextBox_Search.Text.Split(',');
+                var searchTerms = ToolStripTextBox_Search.Text.Split(',');
 
-                foreach (var sTerm in searchTerm)
+                foreach (var sTerm in searchTerms)
                 {
                     var nIndex = 0;
 
