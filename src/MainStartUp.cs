@@ -54,7 +54,7 @@ namespace Easy_Desktop_Note
 							string szFile = string.Empty;
 							string szEol = System.Environment.NewLine;
 							szFile = "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + szEol;
-							szFile += "<NoteData xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchem\">" + szEol;
+							szFile += "<NoteData xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">" + szEol;
 							szFile += "   <MyNote>" + szEol;
 							szFile += "       <MyNoteTitle>Qapla'</MyNoteTitle>" + szEol;
 							szFile += "       <MyNoteData>Pach pa'h, Pach pe'h!</MyNoteData>" + szEol;
@@ -81,7 +81,7 @@ namespace Easy_Desktop_Note
 						string szFile = string.Empty;
 						string szEol = System.Environment.NewLine;
 						szFile = "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + szEol;
-						szFile += "<NoteData xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchem\">" + szEol;
+						szFile += "<NoteData xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">" + szEol;
 						szFile += "   <MyNote>" + szEol;
 						szFile += "       <MyNoteTitle>Qapla'</MyNoteTitle>" + szEol;
 						szFile += "       <MyNoteData>Pach pa'h, Pach pe'h!</MyNoteData>" + szEol;
